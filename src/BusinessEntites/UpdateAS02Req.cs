@@ -1,0 +1,35 @@
+using Quamenia.Service.BusinessEntites;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace Quamenia.BusinessEntites
+{
+    /// <summary>
+    /// ID picks which record is updated.
+    /// </summary>
+    [DataContract]
+    public class UpdateAS02Req
+    {
+        [DataMember]
+        public int ID { get; set; }       
+
+        [DataMember]
+        public string UserName { get; set; }       
+
+        [DataMember]
+        public int SupportTypeId { get; set; }       
+
+        [DataMember]
+        public string Summary { get; set; }
+
+
+        [DataMember]
+        public string SupportTypeName { get; set; }
+
+        [DataMember]
+        public IEnumerable<Image> AS02FileList { get; set; }    
+
+        [DataMember]
+        public IEnumerable<GSFunction.BussinessEntities.FilesHeader> AS02FileRespList { get; set; }
+    }
+}
