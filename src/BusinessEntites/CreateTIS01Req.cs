@@ -1,5 +1,4 @@
 using GSFunction.BussinessEntities;
-using GSFunction.Functions;
 using Quamenia.Service.BusinessEntites;
 using System.Collections.Generic;
 using System.Runtime.Serialization;

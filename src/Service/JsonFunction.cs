@@ -28,11 +28,10 @@ namespace Quamenia.Service
         {
             try
             {
-                // The Json subfolder is not created here, so writing a new file fails and returns
-                // false when it does not exist.
                 var path = $"{JsonPath}/Json/{FileName + ".txt"}";
                 if (!File.Exists(path))
                 {
+                    Directory.CreateDirectory($"{JsonPath}/Json");
                     List<TResult> items = new List<TResult>() { Model };
                     var text = JsonConvert.SerializeObject(items);
                     File.WriteAllText(path, text);

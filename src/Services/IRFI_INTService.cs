@@ -1,5 +1,4 @@
 using Quamenia.BusinessEntites;
-using Quamenia.Utility;
 using Microsoft.Azure.Functions.Worker;
 using Microsoft.Azure.Functions.Worker.Http;
 using System.Collections.Generic;
