@@ -1,0 +1,55 @@
+using Quamenia.Services;
+
+namespace Backend.Tests;
+
+public class FamilyTests
+{
+    [Theory]
+    [InlineData("FCR01"), InlineData("SendingCorrectiveActions"), InlineData("FCR02"), InlineData("FCR03")]
+    public Task FCR_forms(string form) => Forms.RoundTrip(new FCRService(), form);
+
+    [Theory]
+    [InlineData("FYA_EXT01"), InlineData("FYA_EXT02"), InlineData("FYA_EXT03"), InlineData("FYA_EXT04"), InlineData("FYA_EXT05")]
+    public Task FYA_EXT_forms(string form) => Forms.RoundTrip(new FYA_EXTService(), form);
+
+    [Theory]
+    [InlineData("FYA_INT01"), InlineData("FYA_INT02"), InlineData("FYA_INT03"), InlineData("FYA_INT04")]
+    public Task FYA_INT_forms(string form) => Forms.RoundTrip(new FYA_INTService(), form);
+
+    [Theory]
+    [InlineData("FYI_EXT01"), InlineData("FYI_EXT02")]
+    public Task FYI_EXT_forms(string form) => Forms.RoundTrip(new FYI_EXTService(), form);
+
+    [Theory]
+    [InlineData("FYI_INT01"), InlineData("FYI_INT02")]
+    public Task FYI_INT_forms(string form) => Forms.RoundTrip(new FYI_INTService(), form);
+
+    [Theory]
+    [InlineData("IS01"), InlineData("IS02"), InlineData("IS03"), InlineData("IS04"), InlineData("Is05")]
+    public Task IS_forms(string form) => Forms.RoundTrip(new ISService(), form);
+
+    [Theory]
+    [InlineData("RFI_INT01"), InlineData("RFI_INT02"), InlineData("RFI_INT03"), InlineData("RFI_INT04"), InlineData("RFI_INT05")]
+    public Task RFI_INT_forms(string form) => Forms.RoundTrip(new RFI_INTService(), form);
+
+    [Theory]
+    [InlineData("SM01"), InlineData("SM02")]
+    public Task SM_forms(string form) => Forms.RoundTrip(new SMService(), form);
+
+    [Theory]
+    [InlineData("Scan01"), InlineData("Scan02"), InlineData("Scan03")]
+    public Task Scan_forms(string form) => Forms.RoundTrip(new ScanService(), form);
+
+    [Theory]
+    [InlineData("SideBarMenu"), InlineData("SideBarItems")]
+    public Task SideBar_menus_and_items(string form) => Forms.RoundTrip(new SideBarMenuService(), form, "SidebarmenuName", "SidebaritemsName");
+
+    [Theory]
+    [InlineData("TH01"), InlineData("TH02"), InlineData("TH03"), InlineData("TH04"), InlineData("TH05"), InlineData("TH06")]
+    public Task TH_forms(string form) => Forms.RoundTrip(new THService(), form, "ThreatentifiedName");
+
+    [Theory]
+    [InlineData("TIS01"), InlineData("TIS02"), InlineData("TIS03"), InlineData("TIS04"), InlineData("TIS05"),
+     InlineData("TIS06"), InlineData("TIS07"), InlineData("TIS08"), InlineData("TIS09"), InlineData("TIS10")]
+    public Task TIS_forms(string form) => Forms.RoundTrip(new TISService(), form, "YesnoanswerName");
+}

@@ -1,0 +1,50 @@
+using Quamenia.BusinessEntites;
+using Quamenia.Services;
+
+namespace Backend.Tests;
+
+/// <summary>The rules that every form's store rests on, held once through one form.</summary>
+public class StoreRulesTests
+{
+    readonly ASService service = new();
+
+    async Task<int[]> Ids() => (await service.GetAS01()).Select(r => r.ID).ToArray();
+
+    [Fact]
+    public async Task The_next_id_is_one_above_the_highest()
+    {
+        Settings.FreshTables();
+        for (var i = 1; i <= 3; i++) Assert.True(await service.CreateAS01(Forms.Filled<CreateAS01Req>(i)));
+        Assert.True(await service.DeleteAS01(3));
+        Assert.True(await service.CreateAS01(Forms.Filled<CreateAS01Req>(4)));
+        Assert.Equal(new[] { 1, 2, 3 }, await Ids());
+
+        Assert.True(await service.DeleteAS01(2));
+        Assert.True(await service.CreateAS01(Forms.Filled<CreateAS01Req>(5)));
+        Assert.Equal(new[] { 1, 3, 4 }, await Ids());
+    }
+
+    [Fact]
+    public async Task An_id_that_is_not_there_is_neither_updated_nor_deleted_nor_found()
+    {
+        Settings.FreshTables();
+        Assert.True(await service.CreateAS01(Forms.Filled<CreateAS01Req>(1)));
+        var before = File.ReadAllText(Path.Combine(Settings.Folder, "Json", "AS01Json.txt"));
+
+        Assert.False(await service.UpdateAS01(Forms.Filled<UpdateAS01Req>(2, id: 7)));
+        Assert.False(await service.DeleteAS01(7));
+        Assert.Null(await service.GetAS01(7));
+        Assert.Equal(before, File.ReadAllText(Path.Combine(Settings.Folder, "Json", "AS01Json.txt")));
+    }
+
+    [Fact]
+    public async Task Side_bar_menus_and_items_start_active_whatever_the_request_says()
+    {
+        Settings.FreshTables();
+        var sideBar = new SideBarMenuService();
+        Assert.True(await sideBar.CreateSideBarMenu(new CreateSideBarMenuReq { EnglishName = "Forms", Active = 0 }));
+        Assert.True(await sideBar.CreateSideBarItems(new CreateSideBarItemsReq { EnglishName = "AS01", SideBarMenuId = 1, Active = 5 }));
+        Assert.Equal(1, (await sideBar.GetSideBarMenu(1)).Active);
+        Assert.Equal(1, (await sideBar.GetSideBarItems(1)).Active);
+    }
+}
