@@ -86,8 +86,10 @@ static class Forms
         Assert.True((bool)await Call(service, "Create" + form, first));
         Assert.True((bool)await Call(service, "Create" + form, Filled(RequestOf(service, "Create" + form), 2)));
         Assert.Equal(new[] { 1, 2 }, await Ids(service, form));
-        // Active is the store's to set on a create (the rules' tests hold it).
-        Assert.Empty(Differences(first, await Call(service, "Get" + form, 1), [.. skipped, "Active"]));
+        var created = await Call(service, "Get" + form, 1);
+        Assert.Empty(Differences(first, created, [.. skipped, "Active"]));
+        // A form that carries Active starts active, whatever the request says.
+        if (created.GetType().GetProperty("Active") is { } active) Assert.Equal(1, active.GetValue(created));
 
         var change = Filled(RequestOf(service, "Update" + form), 3, id: 1);
         Assert.True((bool)await Call(service, "Update" + form, change));

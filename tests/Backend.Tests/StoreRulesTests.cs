@@ -36,15 +36,4 @@ public class StoreRulesTests
         Assert.Null(await service.GetAS01(7));
         Assert.Equal(before, File.ReadAllText(Path.Combine(Settings.Folder, "Json", "AS01Json.txt")));
     }
-
-    [Fact]
-    public async Task Side_bar_menus_and_items_start_active_whatever_the_request_says()
-    {
-        Settings.FreshTables();
-        var sideBar = new SideBarMenuService();
-        Assert.True(await sideBar.CreateSideBarMenu(new CreateSideBarMenuReq { EnglishName = "Forms", Active = 0 }));
-        Assert.True(await sideBar.CreateSideBarItems(new CreateSideBarItemsReq { EnglishName = "AS01", SideBarMenuId = 1, Active = 5 }));
-        Assert.Equal(1, (await sideBar.GetSideBarMenu(1)).Active);
-        Assert.Equal(1, (await sideBar.GetSideBarItems(1)).Active);
-    }
 }
