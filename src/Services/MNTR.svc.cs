@@ -25,7 +25,7 @@ namespace Quamenia.Services
         /// <summary>
         /// Returns null when no row has this ID.
         /// </summary>
-        public async Task<MNTR01Header?> GetMNTR01(int ID)
+        public async Task<MNTR01Header> GetMNTR01(int ID)
         {
             return (await JsonFunction.GetCustomTableExt<MNTR01Header>("MNTR01Json")).FirstOrDefault(x => x.ID == ID);
         }
@@ -111,7 +111,7 @@ namespace Quamenia.Services
             return (await JsonFunction.GetCustomTableExt<MNTR02Header>("MNTR02Json")).OrderBy(x => x.ID);
         }
 
-        public async Task<MNTR02Header?> GetMNTR02(int ID)
+        public async Task<MNTR02Header> GetMNTR02(int ID)
         {
             return (await JsonFunction.GetCustomTableExt<MNTR02Header>("MNTR02Json")).FirstOrDefault(x => x.ID == ID);
         }
@@ -184,7 +184,7 @@ namespace Quamenia.Services
             return (await JsonFunction.GetCustomTableExt<MNTR03Header>("MNTR03Json")).OrderBy(x => x.ID);
         }
 
-        public async Task<MNTR03Header?> GetMNTR03(int ID)
+        public async Task<MNTR03Header> GetMNTR03(int ID)
         {
             return (await JsonFunction.GetCustomTableExt<MNTR03Header>("MNTR03Json")).FirstOrDefault(x => x.ID == ID);
         }

@@ -52,4 +52,8 @@ public class FamilyTests
     [InlineData("TIS01"), InlineData("TIS02"), InlineData("TIS03"), InlineData("TIS04"), InlineData("TIS05"),
      InlineData("TIS06"), InlineData("TIS07"), InlineData("TIS08"), InlineData("TIS09"), InlineData("TIS10")]
     public Task TIS_forms(string form) => Forms.RoundTrip(new TISService(), form, "YesnoanswerName");
+
+    [Theory]
+    [InlineData("MNTR01"), InlineData("MNTR02"), InlineData("MNTR03")]
+    public Task MNTR_forms(string form) => Forms.RoundTrip(new MNTRService(), form);
 }
