@@ -56,4 +56,8 @@ public class FamilyTests
     [Theory]
     [InlineData("MNTR01"), InlineData("MNTR02"), InlineData("MNTR03")]
     public Task MNTR_forms(string form) => Forms.RoundTrip(new MNTRService(), form);
+
+    [Theory]
+    [InlineData("RFI_EXT01"), InlineData("RFI_EXT02"), InlineData("RFI_EXT03"), InlineData("RFI_EXT04"), InlineData("RFI_EXT05")]
+    public Task RFI_EXT_forms(string form) => Forms.RoundTrip(new RFI_EXTService(), form);
 }
