@@ -133,4 +133,43 @@ namespace Quamenia.BusinessEntites
         [DataMember]
         public IEnumerable<GSFunction.BussinessEntities.FilesHeader> VA01FileRespList { get; set; }
     }
+    /// <summary>
+    /// Update carries the ID of the record to replace and every stored member.
+    /// </summary>
+    [DataContract]
+    public class UpdateVA01Req
+    {
+        [DataMember]
+        public int ID { get; set; }
+        [DataMember]
+        public string UserName { get; set; }
+        [DataMember]
+        public string Email { get; set; }
+        [DataMember]
+        public int TLPId { get; set; }
+        [DataMember]
+        public string VulnerabilityDescription { get; set; }
+        [DataMember]
+        public int VulnerabilityListId { get; set; }
+        [DataMember]
+        public string CVEID { get; set; }
+        [DataMember]
+        public int SeverityId { get; set; }
+        [DataMember]
+        public int VulnerabilityTypeId { get; set; }
+        [DataMember]
+        public string Remediation { get; set; }
+        [DataMember]
+        public string ReportReferences { get; set; }
+        [DataMember]
+        public string Notes { get; set; }
+        [DataMember]
+        public int? NoActionNeeded { get; set; }
+        [DataMember]
+        public int? FeedbackNeeded { get; set; }
+        [DataMember]
+        public DateTime? DueDate { get; set; }
+        [DataMember]
+        public int AssignedEntitesId { get; set; }
+    }
 }

@@ -60,4 +60,8 @@ public class FamilyTests
     [Theory]
     [InlineData("RFI_EXT01"), InlineData("RFI_EXT02"), InlineData("RFI_EXT03"), InlineData("RFI_EXT04"), InlineData("RFI_EXT05")]
     public Task RFI_EXT_forms(string form) => Forms.RoundTrip(new RFI_EXTService(), form);
+
+    [Theory]
+    [InlineData("VA01"), InlineData("VA02"), InlineData("VA03")]
+    public Task VA_forms(string form) => Forms.RoundTrip(new VAService(), form);
 }
