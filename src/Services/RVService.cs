@@ -15,6 +15,9 @@ namespace Quamenia.Services
     /// </summary>
     public class RVService : IRVService
     {
+        // The tables' names, as every other service names its "<Form>Json" table.
+        private const string RV01Json = "RV01Json", RV02Json = "RV02Json", RV03Json = "RV03Json", RV04Json = "RV04Json";
+
         // RV01
         public async Task<IEnumerable<RV01Header>> GetRV01()
         {

@@ -64,4 +64,12 @@ public class FamilyTests
     [Theory]
     [InlineData("VA01"), InlineData("VA02"), InlineData("VA03")]
     public Task VA_forms(string form) => Forms.RoundTrip(new VAService(), form);
+
+    [Theory]
+    [InlineData("RV01"), InlineData("RV02"), InlineData("RV03"), InlineData("RV04")]
+    public async Task RV_forms_land_in_their_own_tables(string form)
+    {
+        await Forms.RoundTrip(new RVService(), form);
+        Assert.Equal(new[] { form + "Json.txt" }, Directory.GetFiles(Path.Combine(Settings.Folder, "Json")).Select(Path.GetFileName));
+    }
 }
