@@ -11,6 +11,9 @@ static class Settings
 {
     public static readonly string Folder = Path.Combine(Path.GetTempPath(), "backend-tests-" + Guid.NewGuid().ToString("N"));
 
+    /// <summary>A free loopback port, for the stand-in of the service-management server.</summary>
+    public static readonly int Port = FreePort();
+
     [ModuleInitializer]
     internal static void Write()
     {
@@ -21,11 +24,22 @@ static class Settings
             <configuration>
               <appSettings>
                 <add key="JsonPath" value="{Folder}" />
+                <add key="QuameniaUrl" value="http://127.0.0.1:{Port}/" />
+                <add key="APIToken" value="test-token" />
               </appSettings>
             </configuration>
             """);
         AppDomain.CurrentDomain.SetData("APP_CONFIG_FILE", config);
         AppDomain.CurrentDomain.ProcessExit += (_, _) => Directory.Delete(Folder, true);
+    }
+
+    static int FreePort()
+    {
+        var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        listener.Start();
+        var port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        return port;
     }
 
     /// <summary>Empties the table folder, as on a fresh install.</summary>
