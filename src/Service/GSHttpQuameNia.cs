@@ -15,9 +15,9 @@ namespace Quamenia.Service
     /// </summary>
     public static class GSHttpQuameNia
     {
-        private static AppSettings Settings = new AppSettings { QuameniaUrl = System.Configuration.ConfigurationManager.AppSettings["QuameniaUrl"] };
-        private static Authentication Authentication = new Authentication { APIToken = System.Configuration.ConfigurationManager.AppSettings["APIToken"] };
-        private static HttpClient Client = new HttpClient();
+        private static readonly AppSettings Settings = new AppSettings { QuameniaUrl = System.Configuration.ConfigurationManager.AppSettings["QuameniaUrl"] };
+        private static readonly Authentication Authentication = new Authentication { APIToken = System.Configuration.ConfigurationManager.AppSettings["APIToken"] };
+        private static readonly HttpClient Client = new HttpClient();
 
         private static async Task<HttpResponseMessage> Send(HttpMethod Method, string Path, HttpContent Content = null)
         {

@@ -19,9 +19,9 @@ static class Forms
     public static T Filled<T>(int seed, int id = 0) where T : new()
     {
         var req = new T();
-        foreach (var p in Members(typeof(T)))
+        foreach (var (p, index) in Members(typeof(T)).Select((p, index) => (p, index)))
         {
-            var n = seed * 100 + Math.Abs(p.Name.GetHashCode() % 97);
+            var n = seed * 100 + index;
             object v = IsId(p) ? id : Type.GetTypeCode(Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType) switch
             {
                 TypeCode.String => $"{p.Name} {seed}",
@@ -40,7 +40,7 @@ static class Forms
     public static int IdOf(object record) => Convert.ToInt32(record.GetType().GetProperties().First(IsId).GetValue(record));
 
     /// <summary>Every plain member that the request and the record share, and that the record does not hold as the request gave it.</summary>
-    public static List<string> Differences(object req, object record, params string[] skipped)
+    static List<string> Differences(object req, object record, params string[] skipped)
     {
         var found = new List<string>();
         var members = Members(req.GetType()).ToList();
@@ -72,7 +72,7 @@ static class Forms
     static object Filled(Type t, int seed, int id = 0) =>
         typeof(Forms).GetMethod(nameof(Filled), 1, new[] { typeof(int), typeof(int) }).MakeGenericMethod(t).Invoke(null, new object[] { seed, id });
 
-    public static async Task<int[]> Ids(object service, string form) =>
+    static async Task<int[]> Ids(object service, string form) =>
         ((System.Collections.IEnumerable)await Call(service, "Get" + form)).Cast<object>().Select(IdOf).ToArray();
 
     /// <summary>
