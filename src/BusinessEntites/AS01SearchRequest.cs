@@ -36,7 +36,7 @@ namespace Quamenia.BusinessEntites
         /// default to 0.
         /// </summary>
         [DataMember]
-        public int? MobileNumber { get; set; }       
+        public string MobileNumber { get; set; }       
 
         [DataMember]
         public string Email { get; set; }       

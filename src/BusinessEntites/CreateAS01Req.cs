@@ -20,7 +20,7 @@ namespace Quamenia.BusinessEntites
         public string EntityName { get; set; }       
 
         [DataMember]
-        public int? MobileNumber { get; set; }       
+        public string MobileNumber { get; set; }       
 
         [DataMember]
         public string Email { get; set; }       

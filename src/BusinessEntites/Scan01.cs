@@ -17,11 +17,8 @@ namespace Quamenia.BusinessEntites
         [DataMember]
         public string Org { get; set; }
 
-        /// <summary>
-        /// As an int, it runs up to 2,147,483,647 and does not keep a leading zero.
-        /// </summary>
         [DataMember]
-        public int MobileNumber { get; set; }
+        public string MobileNumber { get; set; }
 
         [DataMember]
         public string Email { get; set; }
@@ -64,7 +61,7 @@ namespace Quamenia.BusinessEntites
         [DataMember]
         public string Org { get; set; }
         [DataMember]
-        public int MobileNumber { get; set; }
+        public string MobileNumber { get; set; }
         [DataMember]
         public string Email { get; set; }
         [DataMember]
@@ -91,7 +88,7 @@ namespace Quamenia.BusinessEntites
         [DataMember]
         public string Org { get; set; }
         [DataMember]
-        public int MobileNumber { get; set; }
+        public string MobileNumber { get; set; }
         [DataMember]
         public string Email { get; set; }
         [DataMember]
@@ -116,7 +113,7 @@ namespace Quamenia.BusinessEntites
 
     }
     /// <summary>
-    /// All int filters, including MobileNumber and AssignedEntitesId, read 0 when omitted, so 0
+    /// All int filters, including AssignedEntitesId, read 0 when omitted, so 0
     /// cannot act as a search value distinct from "any".
     /// </summary>
     [DataContract]
@@ -136,7 +133,7 @@ namespace Quamenia.BusinessEntites
         [DataMember]
         public string Org { get; set; }
         [DataMember]
-        public int MobileNumber { get; set; }
+        public string MobileNumber { get; set; }
         [DataMember]
         public string Email { get; set; }
         [DataMember]

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace Quamenia.Service
@@ -21,6 +22,27 @@ namespace Quamenia.Service
         private static string JsonPath = System.Configuration.ConfigurationManager.AppSettings["JsonPath"] == null ?
        Directory.GetCurrentDirectory() : System.Configuration.ConfigurationManager.AppSettings["JsonPath"];
         /// <summary>
+        /// Held for each read and each read-modify-write of a file, so no change is lost to another
+        /// and no read sees a half-written file.
+        /// </summary>
+        private static readonly object FileLock = new object();
+        private static readonly SemaphoreSlim TablesLock = new SemaphoreSlim(1, 1);
+
+        /// <summary>
+        /// Held by a create from its read of a table to its insert, so two creates never take the
+        /// same ID; disposing the result lets the next create in.
+        /// </summary>
+        public static async Task<IDisposable> LockTables()
+        {
+            await TablesLock.WaitAsync();
+            return new TablesLockRelease();
+        }
+
+        private sealed class TablesLockRelease : IDisposable
+        {
+            public void Dispose() => TablesLock.Release();
+        }
+        /// <summary>
         /// Appends Model to the table, creating the file with a one-item array on first use;
         /// returns false instead of throwing on any failure.
         /// </summary>
@@ -29,22 +51,25 @@ namespace Quamenia.Service
             try
             {
                 var path = $"{JsonPath}/Json/{FileName + ".txt"}";
-                if (!File.Exists(path))
+                lock (FileLock)
                 {
-                    Directory.CreateDirectory($"{JsonPath}/Json");
-                    List<TResult> items = new List<TResult>() { Model };
-                    var text = JsonConvert.SerializeObject(items);
-                    File.WriteAllText(path, text);
-                }
-                else
-                {
-                    var text = File.ReadAllText(path);
-                    // A file holding only "null" yields a null list, so Add throws and the method
-                    // returns false.
-                    List<TResult> items = JsonConvert.DeserializeObject<List<TResult>>(text);
-                    items.Add(Model);
-                    var updatedJson = JsonConvert.SerializeObject(items);
-                    File.WriteAllText(path, updatedJson);
+                    if (!File.Exists(path))
+                    {
+                        Directory.CreateDirectory($"{JsonPath}/Json");
+                        List<TResult> items = new List<TResult>() { Model };
+                        var text = JsonConvert.SerializeObject(items);
+                        File.WriteAllText(path, text);
+                    }
+                    else
+                    {
+                        var text = File.ReadAllText(path);
+                        // A file holding only "null" yields a null list, so Add throws and the method
+                        // returns false.
+                        List<TResult> items = JsonConvert.DeserializeObject<List<TResult>>(text);
+                        items.Add(Model);
+                        var updatedJson = JsonConvert.SerializeObject(items);
+                        File.WriteAllText(path, updatedJson);
+                    }
                 }
                 return true;
             }
@@ -61,11 +86,14 @@ namespace Quamenia.Service
         {
             List<TResult> items = new List<TResult>();
             var path = $"{JsonPath}/Json/{FileName + ".txt"}";
-            if (File.Exists(path))
+            lock (FileLock)
             {
-                var text = File.ReadAllText(path);
-                items = JsonConvert.DeserializeObject<List<TResult>>(text);
-                return items;
+                if (File.Exists(path))
+                {
+                    var text = File.ReadAllText(path);
+                    items = JsonConvert.DeserializeObject<List<TResult>>(text);
+                    return items;
+                }
             }
             return items;
         }
@@ -78,11 +106,14 @@ namespace Quamenia.Service
         {
             List<TResult> items = new List<TResult>();
             var path = $"{JsonPath}/Json/{FileName + ".txt"}";
-            if (File.Exists(path))
+            lock (FileLock)
             {
-                var text = File.ReadAllText(path);
-                items = JsonConvert.DeserializeObject<List<TResult>>(text);
-                return items;
+                if (File.Exists(path))
+                {
+                    var text = File.ReadAllText(path);
+                    items = JsonConvert.DeserializeObject<List<TResult>>(text);
+                    return items;
+                }
             }
             return items;
         }
@@ -96,15 +127,18 @@ namespace Quamenia.Service
             try
             {
                 var path = $"{JsonPath}/Json/{FileName + ".txt"}";
-                if (!File.Exists(path)) return false;
-                List<TResult> items = JsonConvert.DeserializeObject<List<TResult>>(File.ReadAllText(path));
-                var data = items.FirstOrDefault(predicate.Compile());
-                // For value-type records FirstOrDefault returns default rather than null, so this
-                // check never stops a non-match.
-                if (data == null) return false;
-                items.Remove(data);
-                var updatedJson = JsonConvert.SerializeObject(items);
-                File.WriteAllText(path, updatedJson);
+                lock (FileLock)
+                {
+                    if (!File.Exists(path)) return false;
+                    List<TResult> items = JsonConvert.DeserializeObject<List<TResult>>(File.ReadAllText(path));
+                    var data = items.FirstOrDefault(predicate.Compile());
+                    // For value-type records FirstOrDefault returns default rather than null, so this
+                    // check never stops a non-match.
+                    if (data == null) return false;
+                    items.Remove(data);
+                    var updatedJson = JsonConvert.SerializeObject(items);
+                    File.WriteAllText(path, updatedJson);
+                }
                 return true;
             }
             catch (Exception ex)
@@ -123,18 +157,21 @@ namespace Quamenia.Service
             {
                 var path = $"{JsonPath}/Json/{FileName + ".txt"}";
 
-                if (!File.Exists(path)) return false;
+                lock (FileLock)
+                {
+                    if (!File.Exists(path)) return false;
 
-                List<TResult> items = JsonConvert.DeserializeObject<List<TResult>>(File.ReadAllText(path));
-                var data = items.FirstOrDefault(predicate.Compile());
-                if (data == null) return false;
+                    List<TResult> items = JsonConvert.DeserializeObject<List<TResult>>(File.ReadAllText(path));
+                    var data = items.FirstOrDefault(predicate.Compile());
+                    if (data == null) return false;
 
-                // Remove drops the first element equal to data, which for records with value
-                // equality may not be the matched one.
-                items.Remove(data);
-                items.Add(Model);
-                var updatedJson = JsonConvert.SerializeObject(items);
-                File.WriteAllText(path, updatedJson);
+                    // Remove drops the first element equal to data, which for records with value
+                    // equality may not be the matched one.
+                    items.Remove(data);
+                    items.Add(Model);
+                    var updatedJson = JsonConvert.SerializeObject(items);
+                    File.WriteAllText(path, updatedJson);
+                }
                 return true;
             }
             catch (Exception ex)

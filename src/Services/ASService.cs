@@ -28,7 +28,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateAS01(CreateAS01Req Req)
         {
-            using (var ts = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required))
+            using (var ts = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required, System.Transactions.TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -63,7 +64,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateAS01(UpdateAS01Req Req)
         {
-            using (var ts = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required))
+            using (var ts = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required, System.Transactions.TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -93,7 +94,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteAS01(int ID)
         {
-            using (var ts = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required))
+            using (var ts = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required, System.Transactions.TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -125,7 +126,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateAS02(CreateAS02Req Req)
         {
-            using (var ts = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required))
+            using (var ts = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required, System.Transactions.TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -155,7 +157,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateAS02(UpdateAS02Req Req)
         {
-            using (var ts = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required))
+            using (var ts = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required, System.Transactions.TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -180,7 +182,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteAS02(int ID)
         {
-            using (var ts = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required))
+            using (var ts = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required, System.Transactions.TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -211,7 +213,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateAS03(CreateAS03Req Req)
         {
-            using (var ts = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required))
+            using (var ts = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required, System.Transactions.TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -244,7 +247,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateAS03(UpdateAS03Req Req)
         {
-            using (var ts = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required))
+            using (var ts = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required, System.Transactions.TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -271,7 +274,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteAS03(int ID)
         {
-            using (var ts = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required))
+            using (var ts = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required, System.Transactions.TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {

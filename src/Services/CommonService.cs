@@ -95,7 +95,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteServiceHeader(int ID)
         {
-            using (var ts = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required))
+            using (var ts = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required, System.Transactions.TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -114,7 +114,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateServiceHeaders(ServiceHeader Req)
         {
-            using (var ts = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required))
+            using (var ts = new System.Transactions.TransactionScope(System.Transactions.TransactionScopeOption.Required, System.Transactions.TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {

@@ -41,7 +41,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateFCR01(CreateFCR01Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -91,7 +92,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateFCR01(UpdateFCR01Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -127,7 +128,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteFCR01(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -165,7 +166,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateSendingCorrectiveActions(CreateSendingCorrectiveActionsReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -203,7 +205,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateSendingCorrectiveActions(UpdateSendingCorrectiveActionsReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -231,7 +233,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteSendingCorrectiveActions(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -273,7 +275,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateFCR02(CreateFCR02Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -309,7 +312,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateFCR02(UpdateFCR02Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -338,7 +341,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteFCR02(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -378,7 +381,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateFCR03(CreateFCR03Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -413,7 +417,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateFCR03(UpdateFCR03Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -441,7 +445,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteFCR03(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {

@@ -44,7 +44,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateFYA_EXT01(CreateFYA_EXT01Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -98,7 +99,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateFYA_EXT01(UpdateFYA_EXT01Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -140,7 +141,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteFYA_EXT01(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -185,7 +186,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateFYA_EXT02(CreateFYA_EXT02Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -223,7 +225,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateFYA_EXT02(UpdateFYA_EXT02Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -253,7 +255,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteFYA_EXT02(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -296,7 +298,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateFYA_EXT03(CreateFYA_EXT03Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -331,7 +334,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateFYA_EXT03(UpdateFYA_EXT03Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -359,7 +362,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteFYA_EXT03(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -402,7 +405,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateFYA_EXT04(CreateFYA_EXT04Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -439,7 +443,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateFYA_EXT04(UpdateFYA_EXT04Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -468,7 +472,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteFYA_EXT04(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -511,7 +515,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateFYA_EXT05(CreateFYA_EXT05Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -550,7 +555,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateFYA_EXT05(UpdateFYA_EXT05Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -581,7 +586,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteFYA_EXT05(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {

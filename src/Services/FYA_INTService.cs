@@ -42,7 +42,8 @@ namespace Quamenia.Services
         {
             // The scope is disposed without Complete when an exception escapes, so work enlisted
             // in it is rolled back in that case.
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -95,7 +96,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateFYA_INT01(UpdateFYA_INT01Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -136,7 +137,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteFYA_INT01(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -170,7 +171,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateFYA_INT02(CreateFYA_INT02Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -205,7 +207,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateFYA_INT02(UpdateFYA_INT02Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -232,7 +234,7 @@ namespace Quamenia.Services
         }
         public async Task<bool> DeleteFYA_INT02(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -266,7 +268,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateFYA_INT03(CreateFYA_INT03Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -298,7 +301,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateFYA_INT03(UpdateFYA_INT03Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -322,7 +325,7 @@ namespace Quamenia.Services
         }
         public async Task<bool> DeleteFYA_INT03(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -356,7 +359,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateFYA_INT04(CreateFYA_INT04Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -391,7 +395,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateFYA_INT04(UpdateFYA_INT04Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -418,7 +422,7 @@ namespace Quamenia.Services
         }
         public async Task<bool> DeleteFYA_INT04(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {

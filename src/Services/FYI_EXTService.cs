@@ -38,7 +38,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateFYI_EXT01(CreateFYI_EXT01Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -80,7 +81,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateFYI_EXT01(UpdateFYI_EXT01Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -115,7 +116,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteFYI_EXT01(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -149,7 +150,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateFYI_EXT02(CreateFYI_EXT02Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -183,7 +185,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateFYI_EXT02(UpdateFYI_EXT02Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -210,7 +212,7 @@ namespace Quamenia.Services
         }
         public async Task<bool> DeleteFYI_EXT02(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {

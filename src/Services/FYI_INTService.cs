@@ -31,7 +31,8 @@ namespace Quamenia.Services
         public async Task<bool> CreateFYI_INT01(CreateFYI_INT01Req Req)
         {
 
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
 
                 try
@@ -92,7 +93,7 @@ namespace Quamenia.Services
         public async Task<bool> UpdateFYI_INT01(UpdateFYI_INT01Req Req)
         {
 
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
 
                 try
@@ -143,7 +144,7 @@ namespace Quamenia.Services
         public async Task<bool> DeleteFYI_INT01(int ID)
         {
 
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -177,7 +178,8 @@ namespace Quamenia.Services
         public async Task<bool> CreateFYI_INT02(CreateFYI_INT02Req Req)
         {
 
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
 
                 try
@@ -225,7 +227,7 @@ namespace Quamenia.Services
         public async Task<bool> UpdateFYI_INT02(UpdateFYI_INT02Req Req)
         {
 
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
 
                 try
@@ -265,7 +267,7 @@ namespace Quamenia.Services
         public async Task<bool> DeleteFYI_INT02(int ID)
         {
 
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {

@@ -41,7 +41,8 @@ namespace Quamenia.Services
             // Every write runs inside a required scope, so it joins a transaction the caller
             // already has open or starts a new one; the work is committed only if Complete is
             // reached.
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -122,7 +123,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateIS01(UpdateIS01Req Req)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -185,7 +186,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteIS01(int ID)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -225,7 +226,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateIS02(CreateIS02Req Req)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -266,7 +268,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateIS02(UpdateIS02Req Req)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -296,7 +298,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteIS02(int ID)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -337,7 +339,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateIS03(CreateIS03Req Req)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -376,7 +379,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateIS03(UpdateIS03Req Req)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -406,7 +409,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteIS03(int ID)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -447,7 +450,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateIS04(CreateIS04Req Req)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -489,7 +493,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateIS04(UpdateIS04Req Req)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -521,7 +525,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteIS04(int ID)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -563,7 +567,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateIs05(CreateIs05Req Req)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -615,7 +620,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateIs05(UpdateIs05Req Req)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -659,7 +664,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteIs05(int ID)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {

@@ -32,7 +32,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateMNTR01(CreateMNTR01Req Req)
         {
-            using TransactionScope ts = new(TransactionScopeOption.Required);
+            using TransactionScope ts = new(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled);
+            using var tablesLock = await JsonFunction.LockTables();
             try
             {
                 var Grid = await JsonFunction.GetCustomTableExt<MNTR01Header>("MNTR01Json");
@@ -65,7 +66,7 @@ namespace Quamenia.Services
         }
         public async Task<bool> UpdateMNTR01(UpdateMNTR01Req Req)
         {
-            using TransactionScope ts = new(TransactionScopeOption.Required);
+            using TransactionScope ts = new(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled);
             try
             {
                 // The row to replace is matched by ID alone. The request's ID also goes into the
@@ -92,7 +93,7 @@ namespace Quamenia.Services
         }
         public async Task<bool> DeleteMNTR01(int ID)
         {
-            using TransactionScope ts = new(TransactionScopeOption.Required);
+            using TransactionScope ts = new(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled);
             try
             {
                 System.Linq.Expressions.Expression<Func<MNTR01Header, bool>> exp = x => x.ID == ID;
@@ -118,7 +119,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateMNTR02(CreateMNTR02Req Req)
         {
-            using TransactionScope ts = new(TransactionScopeOption.Required);
+            using TransactionScope ts = new(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled);
+            using var tablesLock = await JsonFunction.LockTables();
             try
             {
                 var Grid = await JsonFunction.GetCustomTableExt<MNTR02Header>("MNTR02Json");
@@ -144,7 +146,7 @@ namespace Quamenia.Services
         }
         public async Task<bool> UpdateMNTR02(UpdateMNTR02Req Req)
         {
-            using TransactionScope ts = new(TransactionScopeOption.Required);
+            using TransactionScope ts = new(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled);
             try
             {
                 System.Linq.Expressions.Expression<Func<MNTR02Header, bool>> exp = x => x.ID == Req.ID;
@@ -165,7 +167,7 @@ namespace Quamenia.Services
         }
         public async Task<bool> DeleteMNTR02(int ID)
         {
-            using TransactionScope ts = new(TransactionScopeOption.Required);
+            using TransactionScope ts = new(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled);
             try
             {
                 System.Linq.Expressions.Expression<Func<MNTR02Header, bool>> exp = x => x.ID == ID;
@@ -191,7 +193,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateMNTR03(CreateMNTR03Req Req)
         {
-            using TransactionScope ts = new(TransactionScopeOption.Required);
+            using TransactionScope ts = new(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled);
+            using var tablesLock = await JsonFunction.LockTables();
             try
             {
                 var Grid = await JsonFunction.GetCustomTableExt<MNTR03Header>("MNTR03Json");
@@ -218,7 +221,7 @@ namespace Quamenia.Services
         }
         public async Task<bool> UpdateMNTR03(UpdateMNTR03Req Req)
         {
-            using TransactionScope ts = new(TransactionScopeOption.Required);
+            using TransactionScope ts = new(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled);
             try
             {
                 System.Linq.Expressions.Expression<Func<MNTR03Header, bool>> exp = x => x.ID == Req.ID;
@@ -240,7 +243,7 @@ namespace Quamenia.Services
         }
         public async Task<bool> DeleteMNTR03(int ID)
         {
-            using TransactionScope ts = new(TransactionScopeOption.Required);
+            using TransactionScope ts = new(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled);
             try
             {
                 System.Linq.Expressions.Expression<Func<MNTR03Header, bool>> exp = x => x.ID == ID;

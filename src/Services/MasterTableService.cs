@@ -37,7 +37,8 @@ namespace Quamenia.Services
         {
             // Any exception inside the try makes the method return false, and the scope is then
             // disposed without Complete.
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -69,7 +70,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateConfidence(UpdateConfidenceReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -95,7 +96,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteConfidence(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -124,7 +125,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateImportance(CreateImportanceReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -149,7 +151,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateImportance(UpdateImportanceReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -171,7 +173,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteImportance(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -198,7 +200,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateTLP(CreateTLPReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -223,7 +226,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateTLP(UpdateTLPReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -245,7 +248,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteTLP(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -272,7 +275,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateYesNoAnswer(CreateYesNoAnswerReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -297,7 +301,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateYesNoAnswer(UpdateYesNoAnswerReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -319,7 +323,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteYesNoAnswer(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -346,7 +350,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateThreatClassification(CreateThreatClassificationReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -371,7 +376,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateThreatClassification(UpdateThreatClassificationReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -393,7 +398,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteThreatClassification(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -420,7 +425,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateClosureReason(CreateClosureReasonReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -445,7 +451,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateClosureReason(UpdateClosureReasonReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -467,7 +473,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteClosureReason(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -494,7 +500,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateIoCsType(CreateIoCsTypeReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -519,7 +526,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateIoCsType(UpdateIoCsTypeReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -541,7 +548,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteIoCsType(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -568,7 +575,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateVulnerabilityList(CreateVulnerabilityListReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -593,7 +601,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateVulnerabilityList(UpdateVulnerabilityListReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -615,7 +623,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteVulnerabilityList(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -642,7 +650,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateSeverity(CreateSeverityReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -667,7 +676,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateSeverity(UpdateSeverityReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -689,7 +698,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteSeverity(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -716,7 +725,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateVulnerabilityType(CreateVulnerabilityTypeReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -741,7 +751,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateVulnerabilityType(UpdateVulnerabilityTypeReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -763,7 +773,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteVulnerabilityType(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -790,7 +800,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateIncidentType(CreateIncidentTypeReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -815,7 +826,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateIncidentType(UpdateIncidentTypeReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -837,7 +848,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteIncidentType(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -864,7 +875,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateServiceProviderClassification(CreateServiceProviderClassificationReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -892,7 +904,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateServiceProviderClassification(UpdateServiceProviderClassificationReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -916,7 +928,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteServiceProviderClassification(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -943,7 +955,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateImpactedService(CreateImpactedServiceReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -970,7 +983,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateImpactedService(UpdateImpactedServiceReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -994,7 +1007,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteImpactedService(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1021,7 +1034,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateSophisticationAttack(CreateSophisticationAttackReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -1048,7 +1062,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateSophisticationAttack(UpdateSophisticationAttackReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1072,7 +1086,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteSophisticationAttack(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1099,7 +1113,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateImpactTypeSeverity(CreateImpactTypeSeverityReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -1126,7 +1141,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateImpactTypeSeverity(UpdateImpactTypeSeverityReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1150,7 +1165,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteImpactTypeSeverity(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1177,7 +1192,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateImpactAsset(CreateImpactAssetReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -1204,7 +1220,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateImpactAsset(UpdateImpactAssetReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1228,7 +1244,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteImpactAsset(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1255,7 +1271,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreatePublishedExternally(CreatePublishedExternallyReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -1282,7 +1299,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdatePublishedExternally(UpdatePublishedExternallyReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1306,7 +1323,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeletePublishedExternally(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1333,7 +1350,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateRootCause(CreateRootCauseReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -1358,7 +1376,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateRootCause(UpdateRootCauseReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1380,7 +1398,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteRootCause(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1407,7 +1425,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateAttackStatus(CreateAttackStatusReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -1432,7 +1451,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateAttackStatus(UpdateAttackStatusReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1454,7 +1473,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteAttackStatus(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1481,7 +1500,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateImpactIncident(CreateImpactIncidentReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -1510,7 +1530,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateImpactIncident(UpdateImpactIncidentReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1535,7 +1555,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteImpactIncident(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1562,7 +1582,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateImpactType(CreateImpactTypeReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -1587,7 +1608,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateImpactType(UpdateImpactTypeReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1609,7 +1630,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteImpactType(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1636,7 +1657,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateIRType(CreateIRTypeReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -1661,7 +1683,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateIRType(UpdateIRTypeReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1683,7 +1705,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteIRType(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1710,7 +1732,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateSeverityLevel(CreateSeverityLevelReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -1735,7 +1758,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateSeverityLevel(UpdateSeverityLevelReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1757,7 +1780,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteSeverityLevel(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1784,7 +1807,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateASDescription(CreateASDescriptionReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -1809,7 +1833,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateASDescription(UpdateASDescriptionReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1831,7 +1855,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteASDescription(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1858,7 +1882,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateSupportType(CreateSupportTypeReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -1883,7 +1908,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateSupportType(UpdateSupportTypeReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1905,7 +1930,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteSupportType(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1932,7 +1957,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateAssignedTeam(CreateAssignedTeamReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -1957,7 +1983,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateAssignedTeam(UpdateAssignedTeamReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1979,7 +2005,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteAssignedTeam(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -2006,7 +2032,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateImpactLevel(CreateImpactLevelReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -2031,7 +2058,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateImpactLevel(UpdateImpactLevelReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -2053,7 +2080,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteImpactLevel(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -2080,7 +2107,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateCollection(CreateCollectionReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -2105,7 +2133,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateCollection(UpdateCollectionReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -2127,7 +2155,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteCollection(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -2154,7 +2182,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateCategory(CreateCategoryReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -2179,7 +2208,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateCategory(UpdateCategoryReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -2201,7 +2230,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteCategory(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -2228,7 +2257,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateQuameniaMessages(CreateQuameniaMessagesReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -2256,7 +2286,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateQuameniaMessages(UpdateQuameniaMessagesReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -2280,7 +2310,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteQuameniaMessages(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {

@@ -41,7 +41,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateRFI_EXT01(CreateRFI_EXT01Req Req)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -92,7 +93,7 @@ namespace Quamenia.Services
         }
         public async Task<bool> UpdateRFI_EXT01(UpdateRFI_EXT01Req Req)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -136,7 +137,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteRFI_EXT01(int ID)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -168,7 +169,8 @@ namespace Quamenia.Services
         }
         public async Task<bool> CreateRFI_EXT02(CreateRFI_EXT02Req Req)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -203,7 +205,7 @@ namespace Quamenia.Services
         }
         public async Task<bool> UpdateRFI_EXT02(UpdateRFI_EXT02Req Req)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -231,7 +233,7 @@ namespace Quamenia.Services
         }
         public async Task<bool> DeleteRFI_EXT02(int ID)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -259,7 +261,8 @@ namespace Quamenia.Services
         }
         public async Task<bool> CreateRFI_EXT03(CreateRFI_EXT03Req Req)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -292,7 +295,7 @@ namespace Quamenia.Services
         }
         public async Task<bool> UpdateRFI_EXT03(UpdateRFI_EXT03Req Req)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -318,7 +321,7 @@ namespace Quamenia.Services
         }
         public async Task<bool> DeleteRFI_EXT03(int ID)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -346,7 +349,8 @@ namespace Quamenia.Services
         }
         public async Task<bool> CreateRFI_EXT04(CreateRFI_EXT04Req Req)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -380,7 +384,7 @@ namespace Quamenia.Services
         }
         public async Task<bool> UpdateRFI_EXT04(UpdateRFI_EXT04Req Req)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -407,7 +411,7 @@ namespace Quamenia.Services
         }
         public async Task<bool> DeleteRFI_EXT04(int ID)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -435,7 +439,8 @@ namespace Quamenia.Services
         }
         public async Task<bool> CreateRFI_EXT05(CreateRFI_EXT05Req Req)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -471,7 +476,7 @@ namespace Quamenia.Services
         }
         public async Task<bool> UpdateRFI_EXT05(UpdateRFI_EXT05Req Req)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -500,7 +505,7 @@ namespace Quamenia.Services
         }
         public async Task<bool> DeleteRFI_EXT05(int ID)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {

@@ -30,7 +30,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateRFI_INT01(CreateRFI_INT01Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -73,7 +74,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateRFI_INT01(UpdateRFI_INT01Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -111,7 +112,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteRFI_INT01(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -144,7 +145,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateRFI_INT02(CreateRFI_INT02Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -176,7 +178,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateRFI_INT02(UpdateRFI_INT02Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -204,7 +206,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteRFI_INT02(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -235,7 +237,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateRFI_INT03(CreateRFI_INT03Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -266,7 +269,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateRFI_INT03(UpdateRFI_INT03Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -293,7 +296,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteRFI_INT03(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -324,7 +327,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateRFI_INT04(CreateRFI_INT04Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -353,7 +357,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateRFI_INT04(UpdateRFI_INT04Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -378,7 +382,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteRFI_INT04(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -409,7 +413,8 @@ namespace Quamenia.Services
 
         public async Task<bool> CreateRFI_INT05(CreateRFI_INT05Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -439,7 +444,7 @@ namespace Quamenia.Services
 
         public async Task<bool> UpdateRFI_INT05(UpdateRFI_INT05Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -464,7 +469,7 @@ namespace Quamenia.Services
 
         public async Task<bool> DeleteRFI_INT05(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {

@@ -37,7 +37,8 @@ namespace Quamenia.Services
 
             // Complete is reached only after the write returns. Any exception skips it, so the
             // scope is disposed without being marked complete and the method returns false.
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -83,7 +84,7 @@ namespace Quamenia.Services
         public async Task<bool> UpdateRV01(UpdateRV01Req Req)
         {
 
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -128,7 +129,7 @@ namespace Quamenia.Services
         public async Task<bool> DeleteRV01(int ID)
         {
 
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -160,7 +161,8 @@ namespace Quamenia.Services
         public async Task<bool> CreateRV02(CreateRV02Req Req)
         {
 
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -192,7 +194,7 @@ namespace Quamenia.Services
         public async Task<bool> UpdateRV02(UpdateRV02Req Req)
         {
 
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -222,7 +224,7 @@ namespace Quamenia.Services
         public async Task<bool> DeleteRV02(int ID)
         {
 
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -252,7 +254,8 @@ namespace Quamenia.Services
         public async Task<bool> CreateRV03(CreateRV03Req Req)
         {
 
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -284,7 +287,7 @@ namespace Quamenia.Services
         public async Task<bool> UpdateRV03(UpdateRV03Req Req)
         {
 
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -314,7 +317,7 @@ namespace Quamenia.Services
         public async Task<bool> DeleteRV03(int ID)
         {
 
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -344,7 +347,8 @@ namespace Quamenia.Services
         public async Task<bool> CreateRV04(CreateRV04Req Req)
         {
 
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -374,7 +378,7 @@ namespace Quamenia.Services
         public async Task<bool> UpdateRV04(UpdateRV04Req Req)
         {
 
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -403,7 +407,7 @@ namespace Quamenia.Services
         public async Task<bool> DeleteRV04(int ID)
         {
 
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {

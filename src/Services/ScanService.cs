@@ -39,7 +39,8 @@ namespace Quamenia.Services
         {
             // Complete is called only after the insert returns. Any exception before that disposes
             // the scope uncompleted, so resources enlisted in the scope roll back.
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
 
                 try
@@ -51,8 +52,6 @@ namespace Quamenia.Services
                     {
                         // The next ID is one past the current maximum, not the count. With IDs 1,
                         // 2 and 5 the new ID is 6, so IDs freed by deletes are never reused.
-                        // Reading the maximum and inserting are separate steps, so two concurrent
-                        // creates can read the same maximum.
                         Id = List.Max(x => x.ID) + 1;
                     }
                     // Every field except ID comes straight from the request. Only the ID is
@@ -87,7 +86,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateScan01(UpdateScan01Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
 
                 try
@@ -126,7 +125,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteScan01(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
 
                 try
@@ -159,7 +158,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateScan02(CreateScan02Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
 
                 try
@@ -194,7 +194,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateScan02(UpdateScan02Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
 
                 try
@@ -220,7 +220,7 @@ namespace Quamenia.Services
         }
         public async Task<bool> DeleteScan02(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
 
                 try
@@ -252,7 +252,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateScan03(CreateScan03Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
 
                 try
@@ -288,7 +289,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateScan03(UpdateScan03Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
 
                 try
@@ -316,7 +317,7 @@ namespace Quamenia.Services
         }
         public async Task<bool> DeleteScan03(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
 
                 try

@@ -34,7 +34,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateSideBarMenu(CreateSideBarMenuReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
 
                 try
@@ -78,7 +79,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateSideBarMenu(UpdateSideBarMenuReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
 
                 try
@@ -112,7 +113,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteSideBarMenu(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
 
                 try
@@ -144,7 +145,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateSideBarItems(CreateSideBarItemsReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
 
                 try
@@ -186,7 +188,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateSideBarItems(UpdateSideBarItemsReq Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
 
                 try
@@ -218,7 +220,7 @@ namespace Quamenia.Services
         }
         public async Task<bool> DeleteSideBarItems(int Id)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
 
                 try

@@ -45,7 +45,8 @@ namespace Quamenia.Services
         {
             // Complete is called only after the insert returns. Any exception skips it, so the
             // scope ends without committing.
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await LockTables())
             {
                 try
                 {
@@ -93,7 +94,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateTH01(UpdateTH01Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -135,7 +136,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteTH01(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -180,7 +181,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateTH02(CreateTH02Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await LockTables())
             {
                 try
                 {
@@ -224,7 +226,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateTH02(UpdateTH02Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -263,7 +265,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteTH02(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -307,7 +309,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateTH03(CreateTH03Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await LockTables())
             {
                 try
                 {
@@ -350,7 +353,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateTH03(UpdateTH03Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -387,7 +390,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteTH03(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -431,7 +434,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateTH04(CreateTH04Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await LockTables())
             {
                 try
                 {
@@ -474,7 +478,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateTH04(UpdateTH04Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -511,7 +515,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteTH04(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -554,7 +558,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateTH05(CreateTH05Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await LockTables())
             {
                 try
                 {
@@ -598,7 +603,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateTH05(UpdateTH05Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -634,7 +639,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteTH05(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -676,7 +681,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateTH06(CreateTH06Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await LockTables())
             {
                 try
                 {
@@ -720,7 +726,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateTH06(UpdateTH06Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -755,7 +761,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteTH06(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {

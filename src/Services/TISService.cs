@@ -45,7 +45,8 @@ namespace Quamenia.Services
         {
             // TransactionScopeOption.Required joins an ambient transaction when one exists, and
             // starts a new one otherwise.
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await Service.JsonFunction.LockTables())
             {
                 try
                 {
@@ -100,7 +101,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateTIS01(UpdateTIS01Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -143,7 +144,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteTIS01(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -187,7 +188,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateTIS02(CreateTIS02Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await Service.JsonFunction.LockTables())
             {
                 try
                 {
@@ -230,7 +232,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateTIS02(UpdateTIS02Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -266,7 +268,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteTIS02(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -308,7 +310,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateTIS03(CreateTIS03Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await Service.JsonFunction.LockTables())
             {
                 try
                 {
@@ -349,7 +352,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateTIS03(UpdateTIS03Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -384,7 +387,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteTIS03(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -425,7 +428,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateTIS04(CreateTIS04Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await Service.JsonFunction.LockTables())
             {
                 try
                 {
@@ -458,7 +462,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateTIS04(UpdateTIS04Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -485,7 +489,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteTIS04(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -527,7 +531,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateTIS05(CreateTIS05Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await Service.JsonFunction.LockTables())
             {
                 try
                 {
@@ -569,7 +574,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateTIS05(UpdateTIS05Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -604,7 +609,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteTIS05(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -646,7 +651,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateTIS06(CreateTIS06Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await Service.JsonFunction.LockTables())
             {
                 try
                 {
@@ -687,7 +693,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateTIS06(UpdateTIS06Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -722,7 +728,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteTIS06(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -762,7 +768,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateTIS07(CreateTIS07Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await Service.JsonFunction.LockTables())
             {
                 try
                 {
@@ -799,7 +806,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateTIS07(UpdateTIS07Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -831,7 +838,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteTIS07(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -872,7 +879,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateTIS08(CreateTIS08Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await Service.JsonFunction.LockTables())
             {
                 try
                 {
@@ -909,7 +917,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateTIS08(UpdateTIS08Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -940,7 +948,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteTIS08(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -981,7 +989,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateTIS09(CreateTIS09Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await Service.JsonFunction.LockTables())
             {
                 try
                 {
@@ -1017,7 +1026,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateTIS09(UpdateTIS09Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1046,7 +1055,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteTIS09(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1089,7 +1098,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateTIS10(CreateTIS10Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await Service.JsonFunction.LockTables())
             {
                 try
                 {
@@ -1131,7 +1141,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> UpdateTIS10(UpdateTIS10Req Req)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -1165,7 +1175,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteTIS10(int ID)
         {
-            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
+            using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {

@@ -37,7 +37,8 @@ namespace Quamenia.Services
         }
         public async Task<bool> CreateVA01(CreateVA01Req Req)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -72,8 +73,6 @@ namespace Quamenia.Services
                         AssignedEntitesId = Req.AssignedEntitesId
                         
                     };
-                    // The new ID is read and then inserted as two separate steps, so two creates
-                    // running at the same time can both compute the same ID.
                     var re = await JsonFunction.InsertCustomTableExt<VA01Header>("VA01Json", header);
                     // Complete is called only after the insert returns. If the insert throws, the
                     // scope is disposed without completing.
@@ -97,7 +96,7 @@ namespace Quamenia.Services
         public async Task<bool> UpdateVA01(UpdateVA01Req Req)
         {
 
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -145,7 +144,7 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> DeleteVA01(int ID)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -180,7 +179,8 @@ namespace Quamenia.Services
         }
         public async Task<bool> CreateVA02(CreateVA02Req Req)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -217,7 +217,7 @@ namespace Quamenia.Services
         public async Task<bool> UpdateVA02(UpdateVA02Req Req)
         {
 
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -246,7 +246,7 @@ namespace Quamenia.Services
         }
         public async Task<bool> DeleteVA02(int ID)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -285,7 +285,8 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<bool> CreateVA03(CreateVA03Req Req)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
+            using (await JsonFunction.LockTables())
             {
                 try
                 {
@@ -322,7 +323,7 @@ namespace Quamenia.Services
         public async Task<bool> UpdateVA03(UpdateVA03Req Req)
         {
 
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {
@@ -353,7 +354,7 @@ namespace Quamenia.Services
         }
         public async Task<bool> DeleteVA03(int ID)
         {
-            using (var ts = new TransactionScope(TransactionScopeOption.Required))
+            using (var ts = new TransactionScope(TransactionScopeOption.Required, TransactionScopeAsyncFlowOption.Enabled))
             {
                 try
                 {

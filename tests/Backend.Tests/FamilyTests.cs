@@ -1,3 +1,5 @@
+using Newtonsoft.Json;
+using Quamenia.BusinessEntites;
 using Quamenia.Services;
 
 namespace Backend.Tests;
@@ -39,6 +41,17 @@ public class FamilyTests
     [Theory]
     [InlineData("Scan01"), InlineData("Scan02"), InlineData("Scan03")]
     public Task Scan_forms(string form) => Forms.RoundTrip(new ScanService(), form);
+
+    [Fact]
+    public async Task Mobile_numbers_are_kept_as_the_caller_wrote_them()
+    {
+        Settings.FreshTables();
+        const string sent = """{"MobileNumber":"0501234567"}""";
+        Assert.True(await new ASService().CreateAS01(JsonConvert.DeserializeObject<CreateAS01Req>(sent)));
+        Assert.True(await new ScanService().CreateScan01(JsonConvert.DeserializeObject<CreateScan01Req>(sent)));
+        Assert.Equal("0501234567", (await new ASService().GetAS01(1)).MobileNumber);
+        Assert.Equal("0501234567", (await new ScanService().GetScan01(1)).MobileNumber);
+    }
 
     [Theory]
     [InlineData("SideBarMenu"), InlineData("SideBarItems")]

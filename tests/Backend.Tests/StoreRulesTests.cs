@@ -36,4 +36,23 @@ public class StoreRulesTests
         Assert.Null(await service.GetAS01(7));
         Assert.Equal(before, File.ReadAllText(Path.Combine(Settings.Folder, "Json", "AS01Json.txt")));
     }
+
+    [Fact]
+    public async Task Creates_at_the_same_time_take_one_id_each()
+    {
+        Settings.FreshTables();
+        var created = await Task.WhenAll(Enumerable.Range(1, 100).Select(i => Task.Factory.StartNew(() => service.CreateAS01(Forms.Filled<CreateAS01Req>(i)), TaskCreationOptions.LongRunning).Unwrap()));
+        Assert.DoesNotContain(false, created);
+        Assert.Equal(Enumerable.Range(1, 100), await Ids());
+    }
+
+    [Fact]
+    public async Task Updates_at_the_same_time_all_land()
+    {
+        Settings.FreshTables();
+        for (var i = 1; i <= 100; i++) Assert.True(await service.CreateAS01(Forms.Filled<CreateAS01Req>(i)));
+        var updated = await Task.WhenAll(Enumerable.Range(1, 100).Select(i => Task.Factory.StartNew(() => service.UpdateAS01(Forms.Filled<UpdateAS01Req>(100 + i, id: i)), TaskCreationOptions.LongRunning).Unwrap()));
+        Assert.DoesNotContain(false, updated);
+        Assert.Equal(Enumerable.Range(101, 100).Select(i => $"UserName {i}"), (await service.GetAS01()).Select(r => r.UserName));
+    }
 }
