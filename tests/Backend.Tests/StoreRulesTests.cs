@@ -10,6 +10,10 @@ public class StoreRulesTests
 
     async Task<int[]> Ids() => (await service.GetAS01()).Select(r => r.ID).ToArray();
 
+    /// <summary>Makes 100 calls at once, each on a thread of its own.</summary>
+    static Task<bool[]> AtOnce(Func<int, Task<bool>> call) =>
+        Task.WhenAll(Enumerable.Range(1, 100).Select(i => Task.Factory.StartNew(() => call(i), TaskCreationOptions.LongRunning).Unwrap()));
+
     [Fact]
     public async Task The_next_id_is_one_above_the_highest()
     {
@@ -41,7 +45,7 @@ public class StoreRulesTests
     public async Task Creates_at_the_same_time_take_one_id_each()
     {
         Settings.FreshTables();
-        var created = await Task.WhenAll(Enumerable.Range(1, 100).Select(i => Task.Factory.StartNew(() => service.CreateAS01(Forms.Filled<CreateAS01Req>(i)), TaskCreationOptions.LongRunning).Unwrap()));
+        var created = await AtOnce(i => service.CreateAS01(Forms.Filled<CreateAS01Req>(i)));
         Assert.DoesNotContain(false, created);
         Assert.Equal(Enumerable.Range(1, 100), await Ids());
     }
@@ -51,7 +55,7 @@ public class StoreRulesTests
     {
         Settings.FreshTables();
         for (var i = 1; i <= 100; i++) Assert.True(await service.CreateAS01(Forms.Filled<CreateAS01Req>(i)));
-        var updated = await Task.WhenAll(Enumerable.Range(1, 100).Select(i => Task.Factory.StartNew(() => service.UpdateAS01(Forms.Filled<UpdateAS01Req>(100 + i, id: i)), TaskCreationOptions.LongRunning).Unwrap()));
+        var updated = await AtOnce(i => service.UpdateAS01(Forms.Filled<UpdateAS01Req>(100 + i, id: i)));
         Assert.DoesNotContain(false, updated);
         Assert.Equal(Enumerable.Range(101, 100).Select(i => $"UserName {i}"), (await service.GetAS01()).Select(r => r.UserName));
     }
