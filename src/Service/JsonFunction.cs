@@ -50,7 +50,7 @@ namespace Quamenia.Service
         {
             try
             {
-                var path = $"{JsonPath}/Json/{FileName + ".txt"}";
+                var path = $"{JsonPath}/Json/{FileName}.txt";
                 lock (FileLock)
                 {
                     if (!File.Exists(path))
@@ -85,7 +85,7 @@ namespace Quamenia.Service
         public static async Task<List<TResult>> GetCustomTableExt<TResult>(string FileName)
         {
             List<TResult> items = new List<TResult>();
-            var path = $"{JsonPath}/Json/{FileName + ".txt"}";
+            var path = $"{JsonPath}/Json/{FileName}.txt";
             lock (FileLock)
             {
                 if (File.Exists(path))
@@ -105,7 +105,7 @@ namespace Quamenia.Service
         public static List<TResult> GetCustomTableExtn<TResult>(string FileName)
         {
             List<TResult> items = new List<TResult>();
-            var path = $"{JsonPath}/Json/{FileName + ".txt"}";
+            var path = $"{JsonPath}/Json/{FileName}.txt";
             lock (FileLock)
             {
                 if (File.Exists(path))
@@ -126,7 +126,7 @@ namespace Quamenia.Service
         {
             try
             {
-                var path = $"{JsonPath}/Json/{FileName + ".txt"}";
+                var path = $"{JsonPath}/Json/{FileName}.txt";
                 lock (FileLock)
                 {
                     if (!File.Exists(path)) return false;
@@ -155,7 +155,7 @@ namespace Quamenia.Service
         {
             try
             {
-                var path = $"{JsonPath}/Json/{FileName + ".txt"}";
+                var path = $"{JsonPath}/Json/{FileName}.txt";
 
                 lock (FileLock)
                 {
