@@ -39,7 +39,7 @@ namespace Quamenia.Services
                     {
                         ID = data.Max(x => x.ID) + 1;
                     }
-                    var question = new AS01Header
+                    var item = new AS01Header
                     {
                         ID = ID,
                         UserID = Req.UserID,
@@ -51,7 +51,7 @@ namespace Quamenia.Services
                         ASDescriptionId = Req.ASDescriptionId,
                         Notes = Req.Notes
                     };
-                    bool bresult = await JsonFunction.InsertCustomTableExt<AS01Header>("AS01Json", question);
+                    bool bresult = await JsonFunction.InsertCustomTableExt<AS01Header>("AS01Json", item);
                     ts.Complete();
                     return bresult;
                 }
@@ -69,7 +69,7 @@ namespace Quamenia.Services
                 try
                 {
                     System.Linq.Expressions.Expression<Func<AS01Header, bool>> uExp = (x) => x.ID == Req.ID;
-                    var question = new AS01Header
+                    var item = new AS01Header
                     {
                         ID = Req.ID,
                         UserID = Req.UserID,
@@ -81,7 +81,7 @@ namespace Quamenia.Services
                         ASDescriptionId = Req.ASDescriptionId,
                         Notes = Req.Notes
                     };
-                    bool bresult = await JsonFunction.UpdateCustomTable("AS01Json", uExp, question);
+                    bool bresult = await JsonFunction.UpdateCustomTable("AS01Json", uExp, item);
                     ts.Complete();
                     return bresult;
                 }
@@ -137,14 +137,14 @@ namespace Quamenia.Services
                     {
                         ID = data.Max(x => x.ID) + 1;
                     }
-                    var question = new AS02Header
+                    var item = new AS02Header
                     {
                         ID = ID,
                         UserName = Req.UserName,
                         SupportTypeId = Req.SupportTypeId,
                         Summary = Req.Summary,
                     };
-                    bool bresult = await JsonFunction.InsertCustomTableExt<AS02Header>("AS02Json", question);
+                    bool bresult = await JsonFunction.InsertCustomTableExt<AS02Header>("AS02Json", item);
                     ts.Complete();
                     return bresult;
                 }
@@ -162,14 +162,14 @@ namespace Quamenia.Services
                 try
                 {
                     System.Linq.Expressions.Expression<Func<AS02Header, bool>> uExp = (x) => x.ID == Req.ID;
-                    var question = new AS02Header
+                    var item = new AS02Header
                     {
                         ID = Req.ID,
                         UserName = Req.UserName,
                         SupportTypeId = Req.SupportTypeId,
                         Summary = Req.Summary
                     };
-                    bool bresult = await JsonFunction.UpdateCustomTable("AS02Json", uExp, question);
+                    bool bresult = await JsonFunction.UpdateCustomTable("AS02Json", uExp, item);
                     ts.Complete();
                     return bresult;
                 }
@@ -224,7 +224,7 @@ namespace Quamenia.Services
                     {
                         ID = data.Max(x => x.ID) + 1;
                     }
-                    var question = new AS03Header
+                    var item = new AS03Header
                     {
                         ID = ID,
                         SupportTypeId = Req.SupportTypeId,
@@ -234,7 +234,7 @@ namespace Quamenia.Services
                         ClosingNote = Req.ClosingNote,
 
                     };
-                    bool bresult = await JsonFunction.InsertCustomTableExt<AS03Header>("AS03Json", question);
+                    bool bresult = await JsonFunction.InsertCustomTableExt<AS03Header>("AS03Json", item);
                     ts.Complete();
                     return bresult;
                 }
@@ -252,7 +252,7 @@ namespace Quamenia.Services
                 try
                 {
                     System.Linq.Expressions.Expression<Func<AS03Header, bool>> uExp = (x) => x.ID == Req.ID;
-                    var question = new AS03Header
+                    var item = new AS03Header
                     {
                         ID = Req.ID,
                         SupportTypeId = Req.SupportTypeId,
@@ -261,7 +261,7 @@ namespace Quamenia.Services
                         ClosureReasonId = Req.ClosureReasonId,
                         ClosingNote = Req.ClosingNote,
                     };
-                    bool bresult = await JsonFunction.UpdateCustomTable("AS03Json", uExp, question);
+                    bool bresult = await JsonFunction.UpdateCustomTable("AS03Json", uExp, item);
                     ts.Complete();
                     return bresult;
                 }

@@ -58,21 +58,21 @@ namespace Quamenia.Services
 
             return await GSHttpQuameNia.GetHttpFile("rest/Attachment?ID=" + RecId);
         }
-        public async Task<ServiceResponse> Servicereqs(ServiceRequestHeader sertviceRequest)
+        public async Task<ServiceResponse> Servicereqs(ServiceRequestHeader serviceRequest)
         {
-            return await GSHttpQuameNia.RequestHttp<ServiceResponse>(sertviceRequest, "odata/businessobject/servicereqs");
+            return await GSHttpQuameNia.RequestHttp<ServiceResponse>(serviceRequest, "odata/businessobject/servicereqs");
         }
         public async Task<EmployeeResponse> CreateEmployee(EmployeeRequest request)
         {
             return await GSHttpQuameNia.RequestHttp<EmployeeResponse>(request, "odata/businessobject/Employees");
         }
-        public async Task<ServiceResponseParams> ServiceReqsParams(ServiceRequesParamstHeader sertviceRequest)
+        public async Task<ServiceResponseParams> ServiceReqsParams(ServiceRequesParamstHeader serviceRequest)
         {
-            return await GSHttpQuameNia.RequestHttp<ServiceResponseParams>(sertviceRequest, "odata/businessobject/servicereqparams");
+            return await GSHttpQuameNia.RequestHttp<ServiceResponseParams>(serviceRequest, "odata/businessobject/servicereqparams");
         }
-        public async Task<List<AttachmentResponse>> ServiceReqsParamsAttach(MultipartFormDataContent sertviceRequest)
+        public async Task<List<AttachmentResponse>> ServiceReqsParamsAttach(MultipartFormDataContent serviceRequest)
         {
-            return await GSHttpQuameNia.RequestHttpForm<AttachmentResponse>(sertviceRequest, "rest/Attachment");
+            return await GSHttpQuameNia.RequestHttpForm<AttachmentResponse>(serviceRequest, "rest/Attachment");
         }
 
         private static string EscapeODataLiteral(string value)
@@ -125,7 +125,7 @@ namespace Quamenia.Services
                     {
                         ID = data.Max(x => x.Id) + 1;
                     }
-                    var question = new ServiceHeader
+                    var item = new ServiceHeader
                     {
                         Id = ID,
                         ServiceName = Req.ServiceName,
@@ -134,7 +134,7 @@ namespace Quamenia.Services
                         ServiceParameters = Req.ServiceParameters,
 
                     };
-                    bool bresult = await JsonFunction.InsertCustomTableExt<ServiceHeader>("ServiceHeaderJson", question);
+                    bool bresult = await JsonFunction.InsertCustomTableExt<ServiceHeader>("ServiceHeaderJson", item);
                     ts.Complete();
                     return bresult;
                 }

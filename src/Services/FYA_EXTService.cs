@@ -21,9 +21,9 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<IEnumerable<FYA_EXT01Header>> GetFYA_EXT01()
         {
-            var reqMenu = await JsonFunction.GetCustomTableExt<FYA_EXT01Header>("FYA_EXT01Json");
+            var data = await JsonFunction.GetCustomTableExt<FYA_EXT01Header>("FYA_EXT01Json");
 
-            return reqMenu.OrderBy(x=> x.ID);
+            return data.OrderBy(x=> x.ID);
 
         }
         /// <summary>
@@ -32,9 +32,9 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<FYA_EXT01Header> GetFYA_EXT01(int ID)
         {
-            var reqMenu = await JsonFunction.GetCustomTableExt<FYA_EXT01Header>("FYA_EXT01Json");
+            var data = await JsonFunction.GetCustomTableExt<FYA_EXT01Header>("FYA_EXT01Json");
 
-            return reqMenu.FirstOrDefault(x=> x.ID == ID);
+            return data.FirstOrDefault(x=> x.ID == ID);
 
         }
         /// <summary>
@@ -165,9 +165,9 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<IEnumerable<FYA_EXT02Header>> GetFYA_EXT02()
         {
-            var reqMenu = await JsonFunction.GetCustomTableExt<FYA_EXT02Header>("FYA_EXT02Json");
+            var data = await JsonFunction.GetCustomTableExt<FYA_EXT02Header>("FYA_EXT02Json");
 
-            return reqMenu.OrderBy(x=> x.ID);
+            return data.OrderBy(x=> x.ID);
 
         }
         /// <summary>
@@ -175,9 +175,9 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<FYA_EXT02Header> GetFYA_EXT02(int ID)
         {
-            var reqMenu = await JsonFunction.GetCustomTableExt<FYA_EXT02Header>("FYA_EXT02Json");
+            var data = await JsonFunction.GetCustomTableExt<FYA_EXT02Header>("FYA_EXT02Json");
 
-            return reqMenu.FirstOrDefault(x=> x.ID == ID);
+            return data.FirstOrDefault(x=> x.ID == ID);
 
         }
         /// <summary>
@@ -277,9 +277,9 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<IEnumerable<FYA_EXT03Header>> GetFYA_EXT03()
         {
-            var reqMenu = await JsonFunction.GetCustomTableExt<FYA_EXT03Header>("FYA_EXT03Json");
+            var data = await JsonFunction.GetCustomTableExt<FYA_EXT03Header>("FYA_EXT03Json");
 
-            return reqMenu.OrderBy(x=> x.ID);
+            return data.OrderBy(x=> x.ID);
 
         }
         /// <summary>
@@ -287,9 +287,9 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<FYA_EXT03Header> GetFYA_EXT03(int ID)
         {
-            var reqMenu = await JsonFunction.GetCustomTableExt<FYA_EXT03Header>("FYA_EXT03Json");
+            var data = await JsonFunction.GetCustomTableExt<FYA_EXT03Header>("FYA_EXT03Json");
 
-            return reqMenu.FirstOrDefault(x=> x.ID == ID);
+            return data.FirstOrDefault(x=> x.ID == ID);
 
         }
         /// <summary>
@@ -384,9 +384,9 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<IEnumerable<FYA_EXT04Header>> GetFYA_EXT04()
         {
-            var reqMenu = await JsonFunction.GetCustomTableExt<FYA_EXT04Header>("FYA_EXT04Json");
+            var data = await JsonFunction.GetCustomTableExt<FYA_EXT04Header>("FYA_EXT04Json");
 
-            return reqMenu.OrderBy(x=> x.ID);
+            return data.OrderBy(x=> x.ID);
 
         }
         /// <summary>
@@ -394,9 +394,9 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<FYA_EXT04Header> GetFYA_EXT04(int ID)
         {
-            var reqMenu = await JsonFunction.GetCustomTableExt<FYA_EXT04Header>("FYA_EXT04Json");
+            var data = await JsonFunction.GetCustomTableExt<FYA_EXT04Header>("FYA_EXT04Json");
 
-            return reqMenu.FirstOrDefault(x=> x.ID == ID);
+            return data.FirstOrDefault(x=> x.ID == ID);
 
         }
         /// <summary>
@@ -494,9 +494,9 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<IEnumerable<FYA_EXT05Header>> GetFYA_EXT05()
         {
-            var reqMenu = await JsonFunction.GetCustomTableExt<FYA_EXT05Header>("FYA_EXT05Json");
+            var data = await JsonFunction.GetCustomTableExt<FYA_EXT05Header>("FYA_EXT05Json");
 
-            return reqMenu.OrderBy(x=> x.ID);
+            return data.OrderBy(x=> x.ID);
 
         }
         /// <summary>
@@ -504,9 +504,9 @@ namespace Quamenia.Services
         /// </summary>
         public async Task<FYA_EXT05Header> GetFYA_EXT05(int ID)
         {
-            var reqMenu = await JsonFunction.GetCustomTableExt<FYA_EXT05Header>("FYA_EXT05Json");
+            var data = await JsonFunction.GetCustomTableExt<FYA_EXT05Header>("FYA_EXT05Json");
 
-            return reqMenu.FirstOrDefault(x=> x.ID == ID);
+            return data.FirstOrDefault(x=> x.ID == ID);
 
         }
         /// <summary>

@@ -21,13 +21,13 @@ namespace Quamenia.Services
     #region "Postman Test"
         Task<string> PostMan(PostManParamHeader postManParam);
         Task<BusinessObjectHeader> Getbusinessobject();
-        Task<ServiceResponse> Servicereqs(ServiceRequestHeader sertviceRequest);
-        Task<ServiceResponseParams> ServiceReqsParams(ServiceRequesParamstHeader sertviceRequest);
+        Task<ServiceResponse> Servicereqs(ServiceRequestHeader serviceRequest);
+        Task<ServiceResponseParams> ServiceReqsParams(ServiceRequesParamstHeader serviceRequest);
         /// <summary>
         /// Takes multipart form content directly, so the caller builds the file parts and field
         /// names.
         /// </summary>
-        Task<List<AttachmentResponse>> ServiceReqsParamsAttach(System.Net.Http.MultipartFormDataContent sertviceRequest);
+        Task<List<AttachmentResponse>> ServiceReqsParamsAttach(System.Net.Http.MultipartFormDataContent serviceRequest);
         Task<EmployeeResponse> GetEmployee(string Link);
         Task<EmployeeResponse> CreateEmployee(EmployeeRequest request);
     #endregion

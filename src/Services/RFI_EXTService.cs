@@ -62,7 +62,7 @@ namespace Quamenia.Services
                         }
                     }
                     
-                    RFI_EXT01Header RFI_EXT01Header = new RFI_EXT01Header
+                    RFI_EXT01Header item = new RFI_EXT01Header
                     {
                         ID = id,
                         UserName = Req.UserName,
@@ -75,7 +75,7 @@ namespace Quamenia.Services
                         ReferenceTicket = Req.ReferenceTicket,
                         ImportanceId = Req.ImportanceId
                     };
-                    var re = await JsonFunction.InsertCustomTableExt<RFI_EXT01Header>("RFI_EXT01Json", RFI_EXT01Header);
+                    var re = await JsonFunction.InsertCustomTableExt<RFI_EXT01Header>("RFI_EXT01Json", item);
                     // Complete is called only after the insert has returned. Any exception skips
                     // it, so the scope is disposed uncompleted and its transaction is not
                     // committed.
@@ -100,12 +100,12 @@ namespace Quamenia.Services
                     // The filter captures Req, so it matches on Req.ID when the storage layer
                     // evaluates it. If no stored row has that ID, the result is whatever
                     // UpdateCustomTable reports for no match.
-                    Expression<Func<RFI_EXT01Header, bool>> fillter = (x => x.ID == Req.ID);
+                    Expression<Func<RFI_EXT01Header, bool>> filter = (x => x.ID == Req.ID);
 
                     // The update builds a whole new record from the request instead of patching
                     // the stored one. Any field left unset in the request replaces the stored
                     // value with its default.
-                    RFI_EXT01Header RFI_EXT01Header = new RFI_EXT01Header
+                    RFI_EXT01Header item = new RFI_EXT01Header
                     {
                         ID = Req.ID,
                         UserName = Req.UserName,
@@ -121,7 +121,7 @@ namespace Quamenia.Services
 
                     // The result of UpdateCustomTable is passed through unchanged, and the scope
                     // is completed even when that result is false.
-                    var re = await JsonFunction.UpdateCustomTable<RFI_EXT01Header>("RFI_EXT01Json", fillter, RFI_EXT01Header);
+                    var re = await JsonFunction.UpdateCustomTable<RFI_EXT01Header>("RFI_EXT01Json", filter, item);
                     ts.Complete();
                     return re;
                 }
@@ -143,11 +143,11 @@ namespace Quamenia.Services
                 {
                     // All rows whose ID equals the argument are matched. Removal depends on the
                     // storage layer's handling of the filter.
-                    Expression<Func<RFI_EXT01Header, bool>> fillter = (x => x.ID == ID);
+                    Expression<Func<RFI_EXT01Header, bool>> filter = (x => x.ID == ID);
 
                     // Deleting never shifts other IDs. A later create still numbers from the
                     // highest remaining ID.
-                    var re = await JsonFunction.RemoveCustomTable<RFI_EXT01Header>("RFI_EXT01Json", fillter);
+                    var re = await JsonFunction.RemoveCustomTable<RFI_EXT01Header>("RFI_EXT01Json", filter);
                     ts.Complete();
                     return re;
                 }
@@ -186,14 +186,14 @@ namespace Quamenia.Services
                         }
                     }
                     
-                    RFI_EXT02Header RFI_EXT02Header = new RFI_EXT02Header
+                    RFI_EXT02Header item = new RFI_EXT02Header
                     {
                         ID = id,
                         UserID = Req.UserID,
                         Feedback = Req.Feedback,
                         RequestMoreInformation = Req.RequestMoreInformation
                     };
-                    var re = await JsonFunction.InsertCustomTableExt<RFI_EXT02Header>("RFI_EXT02Json", RFI_EXT02Header);
+                    var re = await JsonFunction.InsertCustomTableExt<RFI_EXT02Header>("RFI_EXT02Json", item);
                     ts.Complete();
                     return re;
                 }
@@ -209,11 +209,11 @@ namespace Quamenia.Services
             {
                 try
                 {
-                    Expression<Func<RFI_EXT02Header, bool>> fillter = (x => x.ID == Req.ID);
+                    Expression<Func<RFI_EXT02Header, bool>> filter = (x => x.ID == Req.ID);
 
                     // The whole record is replaced, so UserID, Feedback and RequestMoreInformation
                     // must all be sent on every update.
-                    RFI_EXT02Header RFI_EXT02Header = new RFI_EXT02Header
+                    RFI_EXT02Header item = new RFI_EXT02Header
                     {
                         ID = Req.ID,
                         UserID = Req.UserID,
@@ -221,7 +221,7 @@ namespace Quamenia.Services
                         RequestMoreInformation = Req.RequestMoreInformation
                     };
 
-                    var re = await JsonFunction.UpdateCustomTable<RFI_EXT02Header>("RFI_EXT02Json", fillter, RFI_EXT02Header);
+                    var re = await JsonFunction.UpdateCustomTable<RFI_EXT02Header>("RFI_EXT02Json", filter, item);
                     ts.Complete();
                     return re;
                 }
@@ -237,9 +237,9 @@ namespace Quamenia.Services
             {
                 try
                 {
-                    Expression<Func<RFI_EXT02Header, bool>> fillter = (x => x.ID == ID);
+                    Expression<Func<RFI_EXT02Header, bool>> filter = (x => x.ID == ID);
 
-                    var re = await JsonFunction.RemoveCustomTable<RFI_EXT02Header>("RFI_EXT02Json", fillter);
+                    var re = await JsonFunction.RemoveCustomTable<RFI_EXT02Header>("RFI_EXT02Json", filter);
                     ts.Complete();
                     return re;
                 }
@@ -278,12 +278,12 @@ namespace Quamenia.Services
                         }
                     }
                     
-                    RFI_EXT03Header RFI_EXT03Header = new RFI_EXT03Header
+                    RFI_EXT03Header item = new RFI_EXT03Header
                     {
                         ID = id,
                         MoreInformationResponse = Req.MoreInformationResponse
                     };
-                    var re = await JsonFunction.InsertCustomTableExt<RFI_EXT03Header>("RFI_EXT03Json", RFI_EXT03Header);
+                    var re = await JsonFunction.InsertCustomTableExt<RFI_EXT03Header>("RFI_EXT03Json", item);
                     ts.Complete();
                     return re;
                 }
@@ -299,17 +299,17 @@ namespace Quamenia.Services
             {
                 try
                 {
-                    Expression<Func<RFI_EXT03Header, bool>> fillter = (x => x.ID == Req.ID);
+                    Expression<Func<RFI_EXT03Header, bool>> filter = (x => x.ID == Req.ID);
 
                     // Only MoreInformationResponse is carried over. The stored record ends up
                     // holding just the ID and this value.
-                    RFI_EXT03Header RFI_EXT03Header = new RFI_EXT03Header
+                    RFI_EXT03Header item = new RFI_EXT03Header
                     {
                         ID = Req.ID,
                         MoreInformationResponse = Req.MoreInformationResponse
                     };
 
-                    var re = await JsonFunction.UpdateCustomTable<RFI_EXT03Header>("RFI_EXT03Json", fillter, RFI_EXT03Header);
+                    var re = await JsonFunction.UpdateCustomTable<RFI_EXT03Header>("RFI_EXT03Json", filter, item);
                     ts.Complete();
                     return re;
                 }
@@ -325,9 +325,9 @@ namespace Quamenia.Services
             {
                 try
                 {
-                    Expression<Func<RFI_EXT03Header, bool>> fillter = (x => x.ID == ID);
+                    Expression<Func<RFI_EXT03Header, bool>> filter = (x => x.ID == ID);
 
-                    var re = await JsonFunction.RemoveCustomTable<RFI_EXT03Header>("RFI_EXT03Json", fillter);
+                    var re = await JsonFunction.RemoveCustomTable<RFI_EXT03Header>("RFI_EXT03Json", filter);
                     ts.Complete();
                     return re;
                 }
@@ -366,13 +366,13 @@ namespace Quamenia.Services
                         }
                     }
                     
-                    RFI_EXT04Header RFI_EXT04Header = new RFI_EXT04Header
+                    RFI_EXT04Header item = new RFI_EXT04Header
                     {
                         ID = id,
                         DueDate = Req.DueDate,
                         Description = Req.Description
                     };
-                    var re = await JsonFunction.InsertCustomTableExt<RFI_EXT04Header>("RFI_EXT04Json", RFI_EXT04Header);
+                    var re = await JsonFunction.InsertCustomTableExt<RFI_EXT04Header>("RFI_EXT04Json", item);
                     ts.Complete();
                     return re;
                 }
@@ -388,18 +388,18 @@ namespace Quamenia.Services
             {
                 try
                 {
-                    Expression<Func<RFI_EXT04Header, bool>> fillter = (x => x.ID == Req.ID);
+                    Expression<Func<RFI_EXT04Header, bool>> filter = (x => x.ID == Req.ID);
 
                     // DueDate and Description are both overwritten. A request without a due date
                     // stores the default value for its type.
-                    RFI_EXT04Header RFI_EXT04Header = new RFI_EXT04Header
+                    RFI_EXT04Header item = new RFI_EXT04Header
                     {
                         ID = Req.ID,
                         DueDate = Req.DueDate,
                         Description = Req.Description
                     };
 
-                    var re = await JsonFunction.UpdateCustomTable<RFI_EXT04Header>("RFI_EXT04Json", fillter, RFI_EXT04Header);
+                    var re = await JsonFunction.UpdateCustomTable<RFI_EXT04Header>("RFI_EXT04Json", filter, item);
                     ts.Complete();
                     return re;
                 }
@@ -415,9 +415,9 @@ namespace Quamenia.Services
             {
                 try
                 {
-                    Expression<Func<RFI_EXT04Header, bool>> fillter = (x => x.ID == ID);
+                    Expression<Func<RFI_EXT04Header, bool>> filter = (x => x.ID == ID);
 
-                    var re = await JsonFunction.RemoveCustomTable<RFI_EXT04Header>("RFI_EXT04Json", fillter);
+                    var re = await JsonFunction.RemoveCustomTable<RFI_EXT04Header>("RFI_EXT04Json", filter);
                     ts.Complete();
                     return re;
                 }
@@ -456,7 +456,7 @@ namespace Quamenia.Services
                         }
                     }
                     
-                    RFI_EXT05Header RFI_EXT05Header = new RFI_EXT05Header
+                    RFI_EXT05Header item = new RFI_EXT05Header
                     {
                         ID = id,
                         AnalystNote = Req.AnalystNote,
@@ -464,7 +464,7 @@ namespace Quamenia.Services
                         ClosureReasonId = Req.ClosureReasonId,
                         ClosingNote = Req.ClosingNote
                     };
-                    var re = await JsonFunction.InsertCustomTableExt<RFI_EXT05Header>("RFI_EXT05Json", RFI_EXT05Header);
+                    var re = await JsonFunction.InsertCustomTableExt<RFI_EXT05Header>("RFI_EXT05Json", item);
                     ts.Complete();
                     return re;
                 }
@@ -480,11 +480,11 @@ namespace Quamenia.Services
             {
                 try
                 {
-                    Expression<Func<RFI_EXT05Header, bool>> fillter = (x => x.ID == Req.ID);
+                    Expression<Func<RFI_EXT05Header, bool>> filter = (x => x.ID == Req.ID);
 
                     // All four note and reason fields are replaced together. A partial request
                     // clears the fields it omits.
-                    RFI_EXT05Header RFI_EXT05Header = new RFI_EXT05Header
+                    RFI_EXT05Header item = new RFI_EXT05Header
                     {
                         ID = Req.ID,
                         AnalystNote = Req.AnalystNote,
@@ -493,7 +493,7 @@ namespace Quamenia.Services
                         ClosingNote = Req.ClosingNote
                     };
 
-                    var re = await JsonFunction.UpdateCustomTable<RFI_EXT05Header>("RFI_EXT05Json", fillter, RFI_EXT05Header);
+                    var re = await JsonFunction.UpdateCustomTable<RFI_EXT05Header>("RFI_EXT05Json", filter, item);
                     ts.Complete();
                     return re;
                 }
@@ -509,9 +509,9 @@ namespace Quamenia.Services
             {
                 try
                 {
-                    Expression<Func<RFI_EXT05Header, bool>> fillter = (x => x.ID == ID);
+                    Expression<Func<RFI_EXT05Header, bool>> filter = (x => x.ID == ID);
 
-                    var re = await JsonFunction.RemoveCustomTable<RFI_EXT05Header>("RFI_EXT05Json", fillter);
+                    var re = await JsonFunction.RemoveCustomTable<RFI_EXT05Header>("RFI_EXT05Json", filter);
                     ts.Complete();
                     return re;
                 }
